@@ -131,8 +131,6 @@ public struct PlaygroundCache {
 	/// </summary>
 	public PlaygroundCache Clone()
 	{
-		// A new struct starts with every array field null. Only the fields assigned below get
-		// copies.
 		PlaygroundCache clone = new PlaygroundCache();
 
 		// Each array here must be non-null, or its Clone call throws NullReferenceException before
@@ -147,6 +145,8 @@ public struct PlaygroundCache {
 		clone.rebirth = rebirth.Clone() as bool[];
 		clone.lifetimeOffset = lifetimeOffset.Clone() as float[];
 		clone.velocity = velocity.Clone() as Vector3[];
+		clone.initialVelocity = initialVelocity.Clone() as Vector3[];
+		clone.initialLocalVelocity = initialLocalVelocity.Clone() as Vector3[];
 		clone.targetPosition = targetPosition.Clone() as Vector3[];
 		clone.previousTargetPosition = previousTargetPosition.Clone() as Vector3[];
 		clone.previousParticlePosition = previousParticlePosition.Clone() as Vector3[];
