@@ -110,3 +110,21 @@ public class PlaygroundAxisConstraints
 {
 	public bool x, y, z;
 }
+
+public enum MANIPULATORTYPE
+{
+}
+
+public enum MANIPULATORSHAPE
+{
+	Sphere,
+	Box
+}
+
+public enum MANIPULATORPROPERTYTYPE
+{
+}
+
+public enum MANIPULATORPROPERTYTRANSITION
+{
+}
