@@ -6,17 +6,23 @@ using Xunit;
 
 public class ManipulatorObjectTests
 {
+	// The region holds inside and not outside, and inverseBounds turns both answers over.
+	static void AssertRegion (ManipulatorObject manip, Vector3 inside, Vector3 outside)
+	{
+		Assert.True (manip.Contains (inside));
+		Assert.False (manip.Contains (outside));
+		manip.inverseBounds = true;
+		Assert.False (manip.Contains (inside));
+		Assert.True (manip.Contains (outside));
+	}
+
 	[Fact]
 	public void SphereContainsPointsWithinSizeOfThePosition ()
 	{
 		ManipulatorObject manip = new ManipulatorObject { transform = new Transform { position = new Vector3 (1, 0, 0) }, size = 2 };
 		Vector3 inside = new Vector3 (2, 1, 0), outside = new Vector3 (4, 0, 0);
 
-		Assert.True (manip.Contains (inside));
-		Assert.False (manip.Contains (outside));
-		manip.inverseBounds = true;
-		Assert.False (manip.Contains (inside));
-		Assert.True (manip.Contains (outside));
+		AssertRegion (manip, inside, outside);
 	}
 
 	[Fact]
@@ -29,11 +35,7 @@ public class ManipulatorObjectTests
 		// Inside if the rotation were ignored.
 		Vector3 outside = new Vector3 (12, 0, 0);
 
-		Assert.True (manip.Contains (inside));
-		Assert.False (manip.Contains (outside));
-		manip.inverseBounds = true;
-		Assert.False (manip.Contains (inside));
-		Assert.True (manip.Contains (outside));
+		AssertRegion (manip, inside, outside);
 	}
 
 	[Fact]
