@@ -28,9 +28,9 @@ public class PlaygroundCacheTests
 		}
 		PlaygroundCache source = (PlaygroundCache)boxed;
 
-		object clone = source.Clone ();
+		PlaygroundCache clone = source.Clone ();
 
-		Assert.Same (source.parent[0], ((PlaygroundCache)clone).parent[0]);
+		Assert.Same (source.parent[0], clone.parent[0]);
 
 		foreach (FieldInfo field in fields)
 		{
